@@ -90,12 +90,16 @@ namespace Dralanix.Neuro
 		}
 		private void Rechne_Forward(DatenMuster dm)
 		{
+			//Muster -> Input
+			for(int j=0;j<_dn.InputSize;j++)
+				_dn.Input[j] = dm[j];
+
 			//Input -> Hidden
 			for(int i=0;i<_dn.HiddenSize;i++)
 			{
 				for(int j=0;j<_dn.InputSize;j++)
 				{
-					_dn.Hidden[i] += _dn.Gewichte1_2[j,i] * dm[j+i] + _dn.BIAS_H[i];
+					_dn.Hidden[i] += _dn.Gewichte1_2[j,i] * dm[j] + _dn.BIAS_H[i];
 				}
 				_dn.Hidden[i] = NET(_dn.Hidden[i]);
 			}
@@ -127,7 +131,7 @@ namespace Dralanix.Neuro
 			{
 				for(int j=0;j<_dn.HiddenSize;j++)
 				{
-					_dn.Gewichte2_3[j,i] = _dn.Gewichte2_3[j,i] + _dn.Output[i] * deltaO[i];
+					_dn.Gewichte2_3[j,i] = _dn.Gewichte2_3[j,i] + _dn.Hidden[j] * deltaO[i];
 				}
 				
 				// Bias Knoten Updaten
@@ -249,7 +253,7 @@ namespace Dralanix.Neuro
 			{
 				for (int j = 0; j < _dn.InputSize; j++)
 				{
-					_dn.Hidden[i] += _dn.Gewichte1_2[j, i] * dm[j + i] + _dn.BIAS_H[i];
+					_dn.Hidden[i] += _dn.Gewichte1_2[j, i] * dm[j] + _dn.BIAS_H[i];
 				}
 				_dn.Hidden[i] = NET(_dn.Hidden[i]);
 			}
