@@ -37,7 +37,7 @@ namespace Tests
 			Assert.Equal(0, nv.Muster[0]);
 
 			string erkannt = "";
-			// about one run in a hundred ends in a local minimum of its random start weights; a user starts anew
+			// a run may end in a local minimum of its random start weights; a user starts anew
 			for(int versuch = 0; versuch < 3 && erkannt != "1 2 4 "; versuch++)
 			{
 				dn.INIT_Zwischen();

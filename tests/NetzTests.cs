@@ -24,7 +24,7 @@ namespace Tests
 				dn.MusterItems.Add(dm);
 			DatenNetzBerechnen dnb = new DatenNetzBerechnen(dn);
 
-			// about one run in a hundred ends in a local minimum of its random start weights; a user starts anew
+			// a run may end in a local minimum of its random start weights; a user starts anew
 			for(int versuch = 0; versuch < 3; versuch++)
 			{
 				dn.INIT_Zwischen();
@@ -56,6 +56,16 @@ namespace Tests
 			// input -> hidden learns from the pixels that are set: 1 is, 5 is in neither pattern
 			Assert.NotEqual(vorher[1, 0], dn.Gewichte1_2[1, 0]);
 			Assert.Equal(vorher[5, 0], dn.Gewichte1_2[5, 0]);
+
+			// each pass, classifying or learning, starts from the bias alone, once a node: with no weights every node gives NET(bias)
+			dn.Gewichte1_2 = new double[16, 16];
+			dn.Gewichte2_3 = new double[16, 8];
+			double[] erwartet = { dnb.NET(dn.BIAS_H[3]), dnb.NET(dn.BIAS_O[7]) };
+			dnb.Klassifiziere(dn.MusterItems[0]);
+			Assert.Equal(erwartet, new[] { dn.Hidden[3], dn.Output[7] });
+			dn.MusterItems.RemoveAt(1);
+			dnb.Berechne();
+			Assert.Equal(erwartet, new[] { dn.Hidden[3], dn.Output[7] });
 		}
 	}
 }

@@ -97,9 +97,10 @@ namespace Dralanix.Neuro
 			//Input -> Hidden
 			for(int i=0;i<_dn.HiddenSize;i++)
 			{
+				_dn.Hidden[i] = _dn.BIAS_H[i];
 				for(int j=0;j<_dn.InputSize;j++)
 				{
-					_dn.Hidden[i] += _dn.Gewichte1_2[j,i] * dm[j] + _dn.BIAS_H[i];
+					_dn.Hidden[i] += _dn.Gewichte1_2[j,i] * dm[j];
 				}
 				_dn.Hidden[i] = NET(_dn.Hidden[i]);
 			}
@@ -107,9 +108,10 @@ namespace Dralanix.Neuro
 			//Hdiden -> Output
 			for(int j=0;j<_dn.OutputSize;j++)
 			{
+				_dn.Output[j] = _dn.BIAS_O[j];
 				for(int i=0;i<_dn.HiddenSize;i++)
 				{
-					_dn.Output[j] += _dn.Gewichte2_3[i,j] * _dn.Hidden[i] + _dn.BIAS_O[j];;
+					_dn.Output[j] += _dn.Gewichte2_3[i,j] * _dn.Hidden[i];
 				}
 				_dn.Output[j] = NET(_dn.Output[j]);
 			}
@@ -251,9 +253,10 @@ namespace Dralanix.Neuro
 			//Input -> Hidden
 			for (int i = 0; i < _dn.HiddenSize; i++)
 			{
+				_dn.Hidden[i] = _dn.BIAS_H[i];
 				for (int j = 0; j < _dn.InputSize; j++)
 				{
-					_dn.Hidden[i] += _dn.Gewichte1_2[j, i] * dm[j] + _dn.BIAS_H[i];
+					_dn.Hidden[i] += _dn.Gewichte1_2[j, i] * dm[j];
 				}
 				_dn.Hidden[i] = NET(_dn.Hidden[i]);
 			}
@@ -261,9 +264,10 @@ namespace Dralanix.Neuro
 			//Hdiden -> Output
 			for (int j = 0; j < _dn.OutputSize; j++)
 			{
+				_dn.Output[j] = _dn.BIAS_O[j];
 				for (int i = 0; i < _dn.HiddenSize; i++)
 				{
-					_dn.Output[j] += _dn.Gewichte2_3[i, j] * _dn.Hidden[i] + _dn.BIAS_O[j]; ;
+					_dn.Output[j] += _dn.Gewichte2_3[i, j] * _dn.Hidden[i];
 				}
 				_dn.Output[j] = NET(_dn.Output[j]);
 			}
