@@ -1,6 +1,8 @@
 using System;
+using System.Collections;
 using System.IO;
 using System.Reflection;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using Dralanix.Neuro;
 using Xunit;
@@ -45,25 +47,38 @@ namespace Tests
 		}
 
 		[Fact]
-		public void Open_EineDateiDieKeinNetzIst_ZeigtDieFehlerboxUndGibtNull()
+		public void DateiFehler_ZeigenDieFehlerbox_UndOeffnenGibtNull()
 		{
 			string datei = Path.GetTempFileName();
-			File.WriteAllText(datei, "kein Netz");
-			string box = null;
+			int boxen = 0;
 			Timer timer = new Timer();
 			timer.Interval = 200;
 			timer.Tick += delegate
 			{
 				foreach(Form f in Application.OpenForms)
-					if(f.Text == "Fehler") { box = f.Text; f.Close(); timer.Stop(); return; }
+					if(f.Text == "Fehler" && f.Visible) { boxen++; f.Close(); return; }
 			};
 			timer.Start();
 
-			object netz = Rufe("Open", datei);
-			File.Delete(datei);
+			File.WriteAllText(datei, "kein Netz");
+			Assert.Null(Rufe("Open", datei));
+			Assert.Equal(1, boxen);
 
-			Assert.Null(netz);
-			Assert.Equal("Fehler", box);
+			// only the types of a net or a pattern are read
+			using(Stream s = File.Create(datei))
+				new BinaryFormatter().Serialize(s, new Hashtable());
+			Assert.Null(Rufe("Open", datei));
+			Assert.Equal(2, boxen);
+
+			Rufe("Save", datei, new DatenMuster());
+			Assert.Null(Rufe("OpenNetz", datei));
+			Assert.Equal(3, boxen);
+
+			// a folder can't be written as a file
+			Rufe("Save", Path.GetTempPath(), new DatenMuster());
+			Assert.Equal(4, boxen);
+			timer.Stop();
+			File.Delete(datei);
 		}
 	}
 }

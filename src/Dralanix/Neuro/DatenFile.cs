@@ -21,6 +21,7 @@ namespace Dralanix.Neuro
 
 			if(dlg.ShowDialog()==DialogResult.OK)
 				Save(dlg.FileName, dn);
+			dlg.Dispose();
 		}
 		internal static void SaveDlg(DatenMuster dp)
 		{
@@ -31,6 +32,7 @@ namespace Dralanix.Neuro
 
 			if(dlg.ShowDialog()==DialogResult.OK)
 				Save(dlg.FileName, dp);
+			dlg.Dispose();
 		}
 		internal static DatenMuster OpenDlgMuster()
 		{
@@ -45,6 +47,7 @@ namespace Dralanix.Neuro
 			{
 				dp = OpenMuster(dlg.FileName);
 			}
+			dlg.Dispose();
 			return dp;
 		}
 		internal static DatenNetz OpenDlgNetz()
@@ -60,17 +63,28 @@ namespace Dralanix.Neuro
 			{
 				dn = OpenNetz(dlg.FileName);
 			}
+			dlg.Dispose();
 			return dn;
 		}
 		
 		private static DatenNetz OpenNetz(string filename)
 		{
-			return (DatenNetz)Open(filename);
+			return (DatenNetz)Pruefe(Open(filename), typeof(DatenNetz));
 		}
 
 		private static DatenMuster OpenMuster(string filename)
 		{
-			return (DatenMuster)Open(filename);
+			return (DatenMuster)Pruefe(Open(filename), typeof(DatenMuster));
+		}
+		/// <summary>
+		/// Gibt das Geöffnete zurück, wenn es vom erwarteten Typ ist, sonst zeigt es den Fehler und gibt null
+		/// </summary>
+		private static object Pruefe(object geoeffnet, Type erwartet)
+		{
+			if(geoeffnet==null || erwartet.IsInstanceOfType(geoeffnet))
+				return geoeffnet;
+			MessageBox.Show("Datei ist kein "+erwartet.Name,"Fehler",MessageBoxButtons.OK,MessageBoxIcon.Error);
+			return null;
 		}
 
 		private static void Save(string filename, object tosave)
@@ -79,13 +93,13 @@ namespace Dralanix.Neuro
 			try
 			{ 
 				IFormatter formatter = new BinaryFormatter();
-				stream = new FileStream(filename + "",FileMode.OpenOrCreate, FileAccess.ReadWrite);
+				stream = new FileStream(filename + "",FileMode.Create, FileAccess.ReadWrite);
 				formatter.Serialize(stream, tosave); 
 				
 			} 
-			catch(IOException ex)
+			catch(Exception ex)
 			{ 
-				Console.Out.WriteLine("Fehler beim Dateispeichern: "+ex); 
+				MessageBox.Show("Fehler beim Dateispeichern\r\n"+ex.ToString(),"Fehler",MessageBoxButtons.OK,MessageBoxIcon.Error);
 			
 			}
 			finally { if(stream!=null) stream.Close(); }
@@ -98,6 +112,7 @@ namespace Dralanix.Neuro
 			try
 			{
 				IFormatter formatter = new BinaryFormatter();
+				formatter.Binder = new DatenBinder();
 				FileStream stream = new FileStream(filename,FileMode.Open);
 				fs = stream;
 				ret = formatter.Deserialize(stream);
@@ -112,6 +127,21 @@ namespace Dralanix.Neuro
 			}
 			finally { if(fs!=null) fs.Close(); }
 			return ret;
+		}
+		/// <summary>
+		/// Lässt beim Lesen nur die Typen eines Netzes oder Musters zu
+		/// </summary>
+		private class DatenBinder : SerializationBinder
+		{
+			static Type[] _erlaubt = { typeof(DatenNetz), typeof(DatenMusterCollection), typeof(DatenMuster), typeof(QStyle), typeof(System.Collections.ArrayList) };
+
+			public override Type BindToType(string assemblyName, string typeName)
+			{
+				foreach(Type t in _erlaubt)
+					if(t.FullName == typeName)
+						return t;
+				throw new SerializationException("Typ ist nicht erlaubt: "+typeName);
+			}
 		}
 	}
 }
