@@ -113,7 +113,7 @@ namespace Dralanix.Neuro
 			{
 				IFormatter formatter = new BinaryFormatter();
 				formatter.Binder = new DatenBinder();
-				FileStream stream = new FileStream(filename,FileMode.Open);
+				FileStream stream = new FileStream(filename,FileMode.Open,FileAccess.Read);
 				fs = stream;
 				ret = formatter.Deserialize(stream);
 			}
