@@ -191,14 +191,13 @@ namespace Dralanix.Neuro
 			{
 				for(int j=0;j<_hidden_arr.Length;j++)
 				{
-					double dry1 = r.NextDouble()+0.1;
-					double dry2 = r.NextDouble()+0.1;
-					bool doplik = (r.NextDouble()>0.5)? true:false;
+					double gewicht = r.NextDouble()+0.1;
+					bool negativ = r.NextDouble()>0.5;
 				
-                    if(doplik)
-    					dry2*=-1;								
+                    if(negativ)
+    					gewicht*=-1;								
 					
-					_zwischen1_2[i,j] = dry2;
+					_zwischen1_2[i,j] = gewicht;
 				}
 			}
 			
@@ -207,15 +206,14 @@ namespace Dralanix.Neuro
 			{
 				for(int j=0;j<_output_arr.Length;j++)
 				{
-					double dry1 = r.NextDouble()+0.1;
-					double dry2 = r.NextDouble()+0.1;
-					bool doplik = (r.NextDouble()>0.5)? true:false;
+					double gewicht = r.NextDouble()+0.1;
+					bool negativ = r.NextDouble()>0.5;
 				
-					if(doplik)
-						dry2*=-1;								
+					if(negativ)
+						gewicht*=-1;								
 					
 
-					_zwischen2_3[i,j] = dry2;
+					_zwischen2_3[i,j] = gewicht;
 				}
 			}
 
