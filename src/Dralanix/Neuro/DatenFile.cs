@@ -93,7 +93,7 @@ namespace Dralanix.Neuro
 			try
 			{ 
 				IFormatter formatter = new BinaryFormatter();
-				stream = new FileStream(filename + "",FileMode.Create, FileAccess.ReadWrite);
+				stream = new FileStream(filename,FileMode.Create, FileAccess.ReadWrite);
 				formatter.Serialize(stream, tosave); 
 				
 			} 
@@ -113,9 +113,8 @@ namespace Dralanix.Neuro
 			{
 				IFormatter formatter = new BinaryFormatter();
 				formatter.Binder = new DatenBinder();
-				FileStream stream = new FileStream(filename,FileMode.Open,FileAccess.Read);
-				fs = stream;
-				ret = formatter.Deserialize(stream);
+				fs = new FileStream(filename,FileMode.Open,FileAccess.Read);
+				ret = formatter.Deserialize(fs);
 			}
 			catch (SerializationException ex)
 			{
